@@ -16,7 +16,7 @@ namespace NorviNo.Tests
     public sealed class Site : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        public readonly StringBuilder Log = new StringBuilder();
+        readonly StringBuilder log = new StringBuilder();
         readonly Process server;
 
         public Site()
@@ -30,7 +30,7 @@ namespace NorviNo.Tests
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "site.py"))) root = Path.GetDirectoryName(root);
             server = new Process { StartInfo = new ProcessStartInfo("python3", string.Join(" ", Path.Combine(root, "stubs", "site.py"), port, Folder, Path.Combine(Folder, "users"))) { UseShellExecute = false, RedirectStandardError = true } };
-            server.ErrorDataReceived += (s, e) => { lock (Log) Log.AppendLine(e.Data); };
+            server.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             server.Start();
             server.BeginErrorReadLine();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
@@ -39,6 +39,12 @@ namespace NorviNo.Tests
                 try { new TcpClient("127.0.0.1", port).Close(); return; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
+        }
+
+        /// What the stand-in has logged so far; its lines arrive on another thread.
+        public string Log()
+        {
+            lock (log) return log.ToString();
         }
 
         public void Dispose()
@@ -114,8 +120,8 @@ namespace NorviNo.Tests
             });
             Handle("passToPremiumToolStripMenuItem_Click");
 
-            for (int i = 0; i < 50 && !site.Log.ToString().Contains("checkemailaee"); i++) Thread.Sleep(100);
-            Assert.Contains("/arts/checkemailaee?email=alice%40example.org", site.Log.ToString());
+            for (int i = 0; i < 50 && !site.Log().Contains("checkemailaee"); i++) Thread.Sleep(100);
+            Assert.Contains("/arts/checkemailaee?email=alice%40example.org", site.Log());
             Assert.False(Get<bool>("blpremium"));
             Assert.False(File.Exists(Form.FilePremiumPath));
         }
