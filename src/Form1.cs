@@ -431,6 +431,7 @@ namespace NorviNo
                 System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
 
                 CanvasPAINT = System.Drawing.Graphics.FromImage((System.Drawing.Image)picImg);
+                CanvasPAINT.Clear(DefBackColor);
 
                 System.Drawing.Bitmap MyTest = null;
                 System.Drawing.Point MyPopop;
@@ -448,14 +449,12 @@ namespace NorviNo
 
                         MyTest = (System.Drawing.Bitmap)rm.GetObject("_" + (ArrCurEmo[counter] + 100).ToString());
                         CanvasPAINT.DrawImage(MyTest, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                        MyTest.Dispose();
 
                     }
                     counter++;
                 } while (counter < iMax);
 
-
-
-                MyTest.Dispose();
 
 
                 CanvasPAINT.Dispose();
@@ -487,6 +486,8 @@ namespace NorviNo
             try
             {
                 CurrSquare = (tempY) * (TotalSquareforRow) + (tempX);
+                //past the left or right edge is no cell, not one of the row beside: -1 is outside ArrCurEmo
+                if (tempX < 0 || tempX >= TotalSquareforRow) CurrSquare = -1;
             }
             catch { }
         }
@@ -515,7 +516,8 @@ namespace NorviNo
 
                     MyPopop = PosSquare(e.X, e.Y);
 
-                    CanvasPAINT.FillRectangle(new System.Drawing.SolidBrush(DefBackColor), MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                    using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
+                        CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
                     CanvasPAINT.DrawImage(Test, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
 
 
@@ -542,7 +544,8 @@ namespace NorviNo
 
                     MyPopop = PosSquare(e.X, e.Y);
 
-                    CanvasPAINT.FillRectangle(new System.Drawing.SolidBrush(DefBackColor), MyPopop.X, MyPopop.Y, DimSquare, 19);
+                    using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
+                        CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, 19);
 
 
 
@@ -591,7 +594,8 @@ namespace NorviNo
 
                     MyPopop = PosSquare(e.X, e.Y);
 
-                    CanvasPAINT.FillRectangle(new System.Drawing.SolidBrush(DefBackColor), MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                    using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
+                        CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
                     CanvasPAINT.DrawImage(Test, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
 
 
@@ -618,7 +622,8 @@ namespace NorviNo
 
                         MyPopop = PosSquare(e.X, e.Y);
 
-                        CanvasPAINT.FillRectangle(new System.Drawing.SolidBrush(DefBackColor), MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                        using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
+                            CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
 
 
 
@@ -798,6 +803,7 @@ namespace NorviNo
 
             if (dlg.FileName != "")
             {
+                try{
 
                 System.IO.StreamReader MySr;
 
@@ -818,27 +824,37 @@ namespace NorviNo
                 string[] strstr = tempstr.Split(delimit);
 
 
-                //Reset the main Array
-                ArrCurEmo = new int[strstr.Length];
+                //Read the values apart: the art in hand stays until the whole file is read
+                int[] ArrRead = new int[strstr.Length];
                 int i = 0;
 
                 //Load Values
                 foreach (string eih in strstr)
                 {
-                    ArrCurEmo[i] = int.Parse(eih);                    
+                    ArrRead[i] = int.Parse(eih);                    
                     i++;
                 }
 
-                defaultcell = int.Parse(tempstrsquare);
+                int defaultread = int.Parse(tempstrsquare);
 
                 var strdellines = "\r,\n".ToCharArray();
-                TotalSquareforRow = int.Parse(tempstr2.Split(strdellines)[0]);
-                TotalSquareforCol = int.Parse(tempstr2.Split(strdellines)[1]);
+                int rowread = int.Parse(tempstr2.Split(strdellines)[0]);
+                int colread = int.Parse(tempstr2.Split(strdellines)[1]);
 
+                //Reset the main Array
+                ArrCurEmo = ArrRead;
+                defaultcell = defaultread;
+                TotalSquareforRow = rowread;
+                TotalSquareforCol = colread;
 
                 ResetFromNew(false);
                 RefillImage();
 
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message.ToString());
+                }
 
             }
 
@@ -859,6 +875,8 @@ namespace NorviNo
 
 
             CanvasPAINT.Clear(DefBackColor);
+            CanvasPAINT.Dispose();
+            g.Dispose();
 
             if (ResetArray == false)
             {
@@ -946,12 +964,15 @@ namespace NorviNo
 
 
                 System.IO.StreamWriter MySw;
-                MySw = new FileInfo(@"c:\pro.html").CreateText();
+                MySw = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + Path.DirectorySeparatorChar + "pro.html").CreateText();
                 MySw.WriteLine(FinalData);
                 MySw.Close();
 
             }
-            catch { }
+            catch (Exception eih)
+            {
+                MessageBox.Show(eih.Message.ToString());
+            }
 
         }
 
@@ -1144,6 +1165,7 @@ namespace NorviNo
                 {
                     MessageBox.Show("Problems in Server, Try again later!");
                 }
+                wb.Dispose();
 
                 if (responseAr != null)
                 {
@@ -1306,7 +1328,7 @@ namespace NorviNo
                 } while (counter < iMax);
 
 
-
+                CanvasPAINT.Dispose();
                 PbMain.Invalidate(false);
             }
             catch { }

@@ -49,9 +49,10 @@ namespace NorviNo.Tests
             Mouse("PbMain_MouseMove", MouseButtons.Left, 4, 1);
             Mouse("PbMain_MouseDown", MouseButtons.Right, 3, 1);
             Mouse("PbMain_MouseMove", MouseButtons.Right, 4, 1);
+            Mouse("PbMain_MouseMove", MouseButtons.Left, 20, 1);
 
             int[] cells = Get<int[]>("ArrCurEmo");
-            Assert.Equal(new[] { 7, -1, -1 }, new[] { cells[22], cells[23], cells[24] });
+            Assert.Equal(new[] { 7, -1, -1, -1 }, new[] { cells[22], cells[23], cells[24], cells[40] });
             Assert.Equal(Emoticon(7), Cell(2, 1));
             Assert.Equal(Color.White.ToArgb(), Cell(3, 1).ToArgb());
         }
@@ -142,17 +143,26 @@ namespace NorviNo.Tests
             Assert.Equal(new Size(57, 38), Get<PictureBox>("PbMain").Size);
             Assert.Equal(Emoticon(2), Cell(2, 0));
             Assert.Equal(Emoticon(5), Cell(2, 1));
+            Assert.Equal(Color.White.ToArgb(), Cell(1, 0).ToArgb());
         }
 
         [Fact]
-        public void CancelledOpenChangesNothing()
+        public void CancelledOrUnreadableOpenChangesNothing()
         {
+            string path = Path.Combine(Folder, "foreign.rea");
+            File.WriteAllText(path, "4,5\nwide,tall\n7");
             Start();
             Handle("PBCurEmo_DoubleClick");
             AnswerFile(null);
             Handle("openFileToolStripMenuItem_Click");
+            bool told = false;
+            AnswerFile(path, 0, box => { told = true; box.Close(); });
+            Handle("openFileToolStripMenuItem_Click");
 
+            Assert.True(told);
+            Assert.Equal(300, Get<int[]>("ArrCurEmo").Length);
             Assert.All(Get<int[]>("ArrCurEmo"), v => Assert.Equal(0, v));
+            Assert.Equal(51, Get<int>("defaultcell"));
             Assert.Equal(20, Form1.TotalSquareforRow);
         }
 
@@ -185,8 +195,9 @@ namespace NorviNo.Tests
             Handle("exportToHtmlToolStripMenuItem_Click");
             File.Delete(template);
 
-            string html = File.ReadAllText(@"c:\pro.html");
-            File.Delete(@"c:\pro.html");
+            string export = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "pro.html");
+            string html = File.ReadAllText(export);
+            File.Delete(export);
             Assert.StartsWith("<!DOCTYPE html>", html);
             Assert.Contains("<div class=\"content_art\" style=\"width:380px;\"><div class=\"defa a6\"></div><div class=\"defa a51\"></div>", html);
             Assert.Equal(300, html.Split(new[] { "class=\"defa a" }, StringSplitOptions.None).Length - 1);

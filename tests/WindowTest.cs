@@ -87,8 +87,8 @@ namespace NorviNo.Tests
             timer.Start();
         }
 
-        /// Answers a file dialog with a path and a file type, or cancels it where path is null.
-        protected static void AnswerFile(string path, int type = 0)
+        /// Answers a file dialog with a path and a file type, or cancels it where path is null; then the next dialog, if given.
+        protected static void AnswerFile(string path, int type = 0, Action<Form> next = null)
         {
             Answer(dialog =>
             {
@@ -102,6 +102,7 @@ namespace NorviNo.Tests
                 boxes.First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 boxes.First(b => b.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = type;
                 buttons.First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                if (next != null) Answer(next);
             });
         }
     }
