@@ -105,12 +105,12 @@ namespace NorviNo
         //83 is (swear)
         //84 is (tmi)
 
-        private Bitmap Test;
+        private Bitmap CurrEmoImage;
 
         int DimSquare;
 
         int CurrEmo, CurrSquare;
-        //    fieldName=100 is the default picture box
+        //    _100 is the default picture box
 
         int defaultcell;
 
@@ -157,25 +157,25 @@ namespace NorviNo
 
                 g = System.Drawing.Graphics.FromImage(TempBToolBox);
                 System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
-                System.Drawing.Bitmap MyTes = null;
-                System.Drawing.Point MypopopBegin = new System.Drawing.Point(0, 0);
+                System.Drawing.Bitmap ToolImage = null;
+                System.Drawing.Point ToolPos = new System.Drawing.Point(0, 0);
 
                 int itera = 0;
                 do
                 {
-                    MyTes = (System.Drawing.Bitmap)rm.GetObject("_" + (itera + 100).ToString());
-                    g.DrawImage(MyTes, MypopopBegin.X, MypopopBegin.Y, DimSquare, DimSquare);
-                    MypopopBegin.X += DimSquare + padder;
+                    ToolImage = (System.Drawing.Bitmap)rm.GetObject("_" + (itera + 100).ToString());
+                    g.DrawImage(ToolImage, ToolPos.X, ToolPos.Y, DimSquare, DimSquare);
+                    ToolPos.X += DimSquare + padder;
 
                     if (itera == (30 - 1))
                     {
-                        MypopopBegin.X = 0;
-                        MypopopBegin.Y += DimSquare + padder;
+                        ToolPos.X = 0;
+                        ToolPos.Y += DimSquare + padder;
                     }
                     if (itera == (30 * 2) - 1)
                     {
-                        MypopopBegin.X = 0;
-                        MypopopBegin.Y += DimSquare + padder;
+                        ToolPos.X = 0;
+                        ToolPos.Y += DimSquare + padder;
                     }
                     itera++;
                 } while (itera < 90);
@@ -195,8 +195,8 @@ namespace NorviNo
         {
 
 
-            FirstStuff();
-            SecondStuff();
+            InitCanvasAndCodes();
+            InitCellsAndCurrEmo();
             LoadToolBox();
 
             PbMain.BackColor = DefBackColor;
@@ -220,7 +220,7 @@ namespace NorviNo
         int[] ArrCurEmo;
 
 
-        public void SecondStuff()
+        public void InitCellsAndCurrEmo()
         {
 
             try
@@ -237,9 +237,9 @@ namespace NorviNo
 
             System.Resources.ResourceManager rm;
             rm = new System.Resources.ResourceManager("NorviNo.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
-            Test = (System.Drawing.Bitmap)rm.GetObject("_" + (100).ToString());
+            CurrEmoImage = (System.Drawing.Bitmap)rm.GetObject("_" + (100).ToString());
 
-            PBCurEmo.Image = Test;
+            PBCurEmo.Image = CurrEmoImage;
 
         }
 
@@ -247,7 +247,7 @@ namespace NorviNo
         public Bitmap picImg;
 
         public Bitmap TempBToolBox;
-        public void FirstStuff()
+        public void InitCanvasAndCodes()
         {
 
             int[] listSquare = new int[4];
@@ -433,23 +433,23 @@ namespace NorviNo
                 CanvasPAINT = System.Drawing.Graphics.FromImage((System.Drawing.Image)picImg);
                 CanvasPAINT.Clear(DefBackColor);
 
-                System.Drawing.Bitmap MyTest = null;
-                System.Drawing.Point MyPopop;
+                System.Drawing.Bitmap CellImage = null;
+                System.Drawing.Point CellPos;
                 System.Resources.ResourceManager rm;
                 rm = new System.Resources.ResourceManager("NorviNo.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
 
                 int counter = 0;
                 do
                 {
-                    MyPopop = new System.Drawing.Point(0, 0);
+                    CellPos = new System.Drawing.Point(0, 0);
                     if (ArrCurEmo[counter].ToString() != "-1")
                     {
-                        MyPopop = (System.Drawing.Point)GetPointFromSquare(counter);
+                        CellPos = (System.Drawing.Point)GetPointFromSquare(counter);
 
 
-                        MyTest = (System.Drawing.Bitmap)rm.GetObject("_" + (ArrCurEmo[counter] + 100).ToString());
-                        CanvasPAINT.DrawImage(MyTest, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
-                        MyTest.Dispose();
+                        CellImage = (System.Drawing.Bitmap)rm.GetObject("_" + (ArrCurEmo[counter] + 100).ToString());
+                        CanvasPAINT.DrawImage(CellImage, CellPos.X, CellPos.Y, DimSquare, DimSquare);
+                        CellImage.Dispose();
 
                     }
                     counter++;
@@ -466,17 +466,17 @@ namespace NorviNo
         public Point PosSquare(int origX, int origY)
         {
 
-            Point MyPopop;
-            MyPopop = new Point();
+            Point CellPos;
+            CellPos = new Point();
 
 
             int tempPosX = (origX / DimSquare) * DimSquare;
             int tempPosY = (origY / DimSquare) * DimSquare;
 
-            MyPopop.X = tempPosX;
-            MyPopop.Y = tempPosY;
+            CellPos.X = tempPosX;
+            CellPos.Y = tempPosY;
 
-            return MyPopop;
+            return CellPos;
         }
 
 
@@ -512,13 +512,13 @@ namespace NorviNo
 
                     CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
-                    System.Drawing.Point MyPopop;
+                    System.Drawing.Point CellPos;
 
-                    MyPopop = PosSquare(e.X, e.Y);
+                    CellPos = PosSquare(e.X, e.Y);
 
                     using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
-                        CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
-                    CanvasPAINT.DrawImage(Test, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                        CanvasPAINT.FillRectangle(BackBrush, CellPos.X, CellPos.Y, DimSquare, DimSquare);
+                    CanvasPAINT.DrawImage(CurrEmoImage, CellPos.X, CellPos.Y, DimSquare, DimSquare);
 
 
                     CanvasPAINT.Dispose();
@@ -540,12 +540,12 @@ namespace NorviNo
 
                     CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
-                    System.Drawing.Point MyPopop;
+                    System.Drawing.Point CellPos;
 
-                    MyPopop = PosSquare(e.X, e.Y);
+                    CellPos = PosSquare(e.X, e.Y);
 
                     using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
-                        CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, 19);
+                        CanvasPAINT.FillRectangle(BackBrush, CellPos.X, CellPos.Y, DimSquare, 19);
 
 
 
@@ -590,13 +590,13 @@ namespace NorviNo
 
                     CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
-                    System.Drawing.Point MyPopop;
+                    System.Drawing.Point CellPos;
 
-                    MyPopop = PosSquare(e.X, e.Y);
+                    CellPos = PosSquare(e.X, e.Y);
 
                     using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
-                        CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
-                    CanvasPAINT.DrawImage(Test, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                        CanvasPAINT.FillRectangle(BackBrush, CellPos.X, CellPos.Y, DimSquare, DimSquare);
+                    CanvasPAINT.DrawImage(CurrEmoImage, CellPos.X, CellPos.Y, DimSquare, DimSquare);
 
 
                     CanvasPAINT.Dispose();
@@ -618,12 +618,12 @@ namespace NorviNo
 
                         CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
-                        System.Drawing.Point MyPopop;
+                        System.Drawing.Point CellPos;
 
-                        MyPopop = PosSquare(e.X, e.Y);
+                        CellPos = PosSquare(e.X, e.Y);
 
                         using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
-                            CanvasPAINT.FillRectangle(BackBrush, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                            CanvasPAINT.FillRectangle(BackBrush, CellPos.X, CellPos.Y, DimSquare, DimSquare);
 
 
 
@@ -646,12 +646,12 @@ namespace NorviNo
 
         private void BtnIcon_Click(object sender, EventArgs e)
         {
-            //fieldName=100 is the default picture box
+            //_100 is the default picture box
             System.Resources.ResourceManager rm;
             rm = new System.Resources.ResourceManager("NorviNo.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
-            Test = (System.Drawing.Bitmap)rm.GetObject("_" + (numericUpDown1.Value + 100).ToString());
+            CurrEmoImage = (System.Drawing.Bitmap)rm.GetObject("_" + (numericUpDown1.Value + 100).ToString());
             CurrEmo = (int)numericUpDown1.Value;
-            PBCurEmo.Image = Test;
+            PBCurEmo.Image = CurrEmoImage;
 
 
         }
@@ -665,10 +665,10 @@ namespace NorviNo
         {
             try{
 
-            //fieldName=100 is the default picture box
+            //_100 is the default picture box
             System.Resources.ResourceManager rm;
             rm = new System.Resources.ResourceManager("NorviNo.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
-            Test = (System.Drawing.Bitmap)rm.GetObject("_" + (numericUpDown1.Value + 100).ToString());
+            CurrEmoImage = (System.Drawing.Bitmap)rm.GetObject("_" + (numericUpDown1.Value + 100).ToString());
             CurrEmo = (int)numericUpDown1.Value;
 
             PBCurEmo.Image = (Bitmap)rm.GetObject("_" + (numericUpDown1.Value + 100).ToString());           
@@ -795,7 +795,7 @@ namespace NorviNo
         private void openFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            //Open eih!
+            //Open
             System.Windows.Forms.OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "Rea File|*.rea";
             dlg.Title = "Save an Prireto Emoticon Art File";
@@ -821,17 +821,17 @@ namespace NorviNo
 
                 //Split String
                 char[] delimit = { ',' };
-                string[] strstr = tempstr.Split(delimit);
+                string[] strValues = tempstr.Split(delimit);
 
 
                 //Read the values apart: the art in hand stays until the whole file is read
-                int[] ArrRead = new int[strstr.Length];
+                int[] ArrRead = new int[strValues.Length];
                 int i = 0;
 
                 //Load Values
-                foreach (string eih in strstr)
+                foreach (string value in strValues)
                 {
-                    ArrRead[i] = int.Parse(eih);                    
+                    ArrRead[i] = int.Parse(value);                    
                     i++;
                 }
 
@@ -933,11 +933,11 @@ namespace NorviNo
                 {
 
                     string globalhtml = "<div class=\"defa a%s\"></div>";
-                    int buccal = ArrCurEmo[i];
-                    if (buccal.ToString() == "-1")
-                        buccal = defaultcell;
+                    int cellEmo = ArrCurEmo[i];
+                    if (cellEmo.ToString() == "-1")
+                        cellEmo = defaultcell;
 
-                    globalhtml = globalhtml.Replace("%s", buccal.ToString());
+                    globalhtml = globalhtml.Replace("%s", cellEmo.ToString());
 
                     strnew += globalhtml;
 
@@ -969,9 +969,9 @@ namespace NorviNo
                 MySw.Close();
 
             }
-            catch (Exception eih)
+            catch (Exception ex)
             {
-                MessageBox.Show(eih.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
 
         }
@@ -1019,10 +1019,10 @@ namespace NorviNo
                 }
 
             }
-            catch (Exception eih)
+            catch (Exception ex)
             {
 
-                MessageBox.Show(eih.Message.ToString());
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 
@@ -1098,11 +1098,11 @@ namespace NorviNo
                 string filetosend = pathwork + "\\" + "temp1.jpg";
 
 
-                int wdd = 420;
+                int sendWidth = 420;
 
-                if (picImg.Width < wdd) wdd = picImg.Width;
-                Image reiim = ResizeImage(picImg, wdd, 800, false);
-                reiim.Save(filetosend, jpgEncoder, myEncoderParameters);
+                if (picImg.Width < sendWidth) sendWidth = picImg.Width;
+                Image resizedImage = ResizeImage(picImg, sendWidth, 800, false);
+                resizedImage.Save(filetosend, jpgEncoder, myEncoderParameters);
 
                 //send file!
 
@@ -1143,7 +1143,7 @@ namespace NorviNo
 
 
 
-                string mypers =
+                string queryParams =
                 "UserID=" + System.Web.HttpUtility.UrlEncode(theuser) + "&" +
                 "Passmd5=" + System.Web.HttpUtility.UrlEncode(FrmPublish.MD5(thepass)) + "&" +
                 "submit=" + System.Web.HttpUtility.UrlEncode("submit") + "&" +
@@ -1159,7 +1159,7 @@ namespace NorviNo
                 byte[] responseAr = null;
                 try
                 {
-                    responseAr = wb.UploadFile(URI + mypers, "POST", mystrtest);
+                    responseAr = wb.UploadFile(URI + queryParams, "POST", mystrtest);
                 }
                 catch (Exception ex)
                 {
@@ -1169,7 +1169,7 @@ namespace NorviNo
 
                 if (responseAr != null)
                 {
-                    txtBox_DataToPass.Text = mypers;
+                    txtBox_DataToPass.Text = queryParams;
                     richTextBox1.Text = System.Text.Encoding.ASCII.GetString(responseAr);
                 }
 
@@ -1308,20 +1308,20 @@ namespace NorviNo
                 CanvasPAINT = System.Drawing.Graphics.FromImage((System.Drawing.Image)picImg);
                 CanvasPAINT.Clear(DefBackColor);
 
-                System.Drawing.Bitmap MyTest = null;
-                System.Drawing.Point MyPopop;
+                System.Drawing.Bitmap CellImage = null;
+                System.Drawing.Point CellPos;
 
 
 
                 int counter = 0;
                 do
                 {
-                    MyPopop = new System.Drawing.Point(0, 0);
-                    MyPopop = (System.Drawing.Point)GetPointFromSquare(counter);
+                    CellPos = new System.Drawing.Point(0, 0);
+                    CellPos = (System.Drawing.Point)GetPointFromSquare(counter);
 
 
-                    MyTest = (System.Drawing.Bitmap)PBCurEmo.Image;
-                    CanvasPAINT.DrawImage(MyTest, MyPopop.X, MyPopop.Y, DimSquare, DimSquare);
+                    CellImage = (System.Drawing.Bitmap)PBCurEmo.Image;
+                    CanvasPAINT.DrawImage(CellImage, CellPos.X, CellPos.Y, DimSquare, DimSquare);
 
                     ArrCurEmo[counter] = CurrEmo;
                     counter++;
