@@ -156,7 +156,6 @@ namespace NorviNo
                 System.Drawing.Graphics g;
 
                 g = System.Drawing.Graphics.FromImage(TempBToolBox);
-                System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
                 System.Drawing.Bitmap ToolImage = null;
                 System.Drawing.Point ToolPos = new System.Drawing.Point(0, 0);
 
@@ -237,7 +236,7 @@ namespace NorviNo
 
             System.Resources.ResourceManager rm;
             rm = new System.Resources.ResourceManager("NorviNo.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
-            CurrEmoImage = (System.Drawing.Bitmap)rm.GetObject("_" + (100).ToString());
+            CurrEmoImage = (System.Drawing.Bitmap)rm.GetObject("_100");
 
             PBCurEmo.Image = CurrEmoImage;
 
@@ -250,11 +249,7 @@ namespace NorviNo
         public void InitCanvasAndCodes()
         {
 
-            int[] listSquare = new int[4];
-            listSquare[0] = 34;
-
-            System.Drawing.Graphics CanvasPAINT, g, g2;
-            Rectangle picsq = PbMain.ClientRectangle;
+            System.Drawing.Graphics g, g2;
 
             g = Graphics.FromHwnd(PbMain.Handle);
             g2 = Graphics.FromHwnd(PBTool.Handle);
@@ -384,7 +379,7 @@ namespace NorviNo
 
                 if ((NumSquare / TotalSquareforRow) >= 1)
                 {
-                    tempR = (int)(NumSquare - (TotalSquareforRow * (NumSquare / TotalSquareforRow))) * DimSquare;
+                    tempR = (NumSquare - TotalSquareforRow * (NumSquare / TotalSquareforRow)) * DimSquare;
 
                 }
                 else
@@ -394,7 +389,7 @@ namespace NorviNo
 
                 if ((NumSquare / TotalSquareforRow) >= 1)
                 {
-                    tempL = (int)((NumSquare / TotalSquareforRow) * DimSquare);
+                    tempL = (NumSquare / TotalSquareforRow) * DimSquare;
 
                 }
                 else
@@ -421,16 +416,12 @@ namespace NorviNo
             try
             {
 
-                picImg = new Bitmap((int)(TotalSquareforRow) * DimSquare, (int)(TotalSquareforCol) * DimSquare);
+                picImg = new Bitmap(TotalSquareforRow * DimSquare, TotalSquareforCol * DimSquare);
 
-                int iMax = ((int)(TotalSquareforRow) * (int)(TotalSquareforCol));
-                StringBuilder Sb = new StringBuilder();
-
-
+                int iMax = TotalSquareforRow * TotalSquareforCol;
                 System.Drawing.Graphics CanvasPAINT;
-                System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
 
-                CanvasPAINT = System.Drawing.Graphics.FromImage((System.Drawing.Image)picImg);
+                CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
                 CanvasPAINT.Clear(DefBackColor);
 
                 System.Drawing.Bitmap CellImage = null;
@@ -441,10 +432,9 @@ namespace NorviNo
                 int counter = 0;
                 do
                 {
-                    CellPos = new System.Drawing.Point(0, 0);
-                    if (ArrCurEmo[counter].ToString() != "-1")
+                    if (ArrCurEmo[counter] != -1)
                     {
-                        CellPos = (System.Drawing.Point)GetPointFromSquare(counter);
+                        CellPos = GetPointFromSquare(counter);
 
 
                         CellImage = (System.Drawing.Bitmap)rm.GetObject("_" + (ArrCurEmo[counter] + 100).ToString());
@@ -501,14 +491,13 @@ namespace NorviNo
 
                 SetCurrSquare(e.X, e.Y);
 
-                if ((e.Button == MouseButtons.Left) && (ModifierKeys != Keys.Control) == true)
+                if ((e.Button == MouseButtons.Left) && ModifierKeys != Keys.Control)
                 //Paint
                 {
 
 
 
                     System.Drawing.Graphics CanvasPAINT;
-                    System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
 
                     CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
@@ -532,7 +521,7 @@ namespace NorviNo
                     catch { }
 
                 }
-                else if ((e.Button == MouseButtons.Right) && (ModifierKeys != Keys.Control) == true)
+                else if ((e.Button == MouseButtons.Right) && ModifierKeys != Keys.Control)
                 {
 
 
@@ -545,7 +534,7 @@ namespace NorviNo
                     CellPos = PosSquare(e.X, e.Y);
 
                     using (System.Drawing.SolidBrush BackBrush = new System.Drawing.SolidBrush(DefBackColor))
-                        CanvasPAINT.FillRectangle(BackBrush, CellPos.X, CellPos.Y, DimSquare, 19);
+                        CanvasPAINT.FillRectangle(BackBrush, CellPos.X, CellPos.Y, DimSquare, DimSquare);
 
 
 
@@ -586,7 +575,6 @@ namespace NorviNo
 
 
                     System.Drawing.Graphics CanvasPAINT;
-                    System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
 
                     CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
@@ -718,7 +706,7 @@ namespace NorviNo
                         }
 
 
-                        if (ArrCurEmo[i].ToString() != "-1")
+                        if (ArrCurEmo[i] != -1)
                         {
                             Sb.Append(sm[ArrCurEmo[i]]);
                         }
@@ -853,7 +841,7 @@ namespace NorviNo
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                 }
 
             }
@@ -863,27 +851,24 @@ namespace NorviNo
         public void ResetFromNew(bool ResetArray)
         {
 
-            PbMain.Width = (int)TotalSquareforRow * DimSquare;
-            PbMain.Height = (int)TotalSquareforCol * DimSquare;
+            PbMain.Width = TotalSquareforRow * DimSquare;
+            PbMain.Height = TotalSquareforCol * DimSquare;
             PbMain.Image = null;
-            System.Drawing.Graphics g, CanvasPAINT;
-            Rectangle picsq = PbMain.ClientRectangle;
+            System.Drawing.Graphics CanvasPAINT;
 
-            g = Graphics.FromHwnd(PbMain.Handle);
             picImg = new Bitmap(PbMain.Width, PbMain.Height);
-            CanvasPAINT = System.Drawing.Graphics.FromImage((System.Drawing.Image)picImg);
+            CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
 
 
             CanvasPAINT.Clear(DefBackColor);
             CanvasPAINT.Dispose();
-            g.Dispose();
 
             if (ResetArray == false)
             {
                 return;
             }
 
-            ArrCurEmo = new int[((int)(TotalSquareforRow) * (int)(TotalSquareforCol))];
+            ArrCurEmo = new int[TotalSquareforRow * TotalSquareforCol];
             
             int i=0;
             do{
@@ -905,7 +890,7 @@ namespace NorviNo
                 dlg.Title = "Save an Prireto Emoticon Art File";
                 dlg.ShowDialog();
 
-                if ((dlg.FileName == "") ? false : (dlg.FilterIndex == 1) )
+                if (dlg.FileName != "" && dlg.FilterIndex == 1)
                 {
 
                     SaveToFileRea(dlg.FileName);
@@ -934,7 +919,7 @@ namespace NorviNo
 
                     string globalhtml = "<div class=\"defa a%s\"></div>";
                     int cellEmo = ArrCurEmo[i];
-                    if (cellEmo.ToString() == "-1")
+                    if (cellEmo == -1)
                         cellEmo = defaultcell;
 
                     globalhtml = globalhtml.Replace("%s", cellEmo.ToString());
@@ -954,9 +939,7 @@ namespace NorviNo
                 string MyTmpl = readerg.ReadToEnd();
                 readerg.Close();
 
-                int size_of_emot_px = 19;
-
-                int size_of_art_px = TotalSquareforRow * size_of_emot_px;
+                int size_of_art_px = TotalSquareforRow * DimSquare;
 
 
                 string MybigData = "<div class=\"content_art\" style=\"width:" + size_of_art_px.ToString() + "px;\">" + strnew + "</div>";
@@ -971,7 +954,7 @@ namespace NorviNo
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -1022,7 +1005,7 @@ namespace NorviNo
             catch (Exception ex)
             {
 
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1114,7 +1097,7 @@ namespace NorviNo
                 {
 
                     int tempVal = ArrCurEmo[i];
-                    if (tempVal.ToString() == "-1")
+                    if (tempVal == -1)
                         tempVal = defaultcell;
 
 
@@ -1136,8 +1119,6 @@ namespace NorviNo
                 string URI = pathsite + "arts/getfile?";
 
 
-                //File to send
-                string mystrtest = filetosend;
 
                 WebClient wb = new WebClient();
 
@@ -1147,7 +1128,7 @@ namespace NorviNo
                 "UserID=" + System.Web.HttpUtility.UrlEncode(theuser) + "&" +
                 "Passmd5=" + System.Web.HttpUtility.UrlEncode(FrmPublish.MD5(thepass)) + "&" +
                 "submit=" + System.Web.HttpUtility.UrlEncode("submit") + "&" +
-                "FileName=" + System.Web.HttpUtility.UrlEncode(mystrtest) + "&" +
+                "FileName=" + System.Web.HttpUtility.UrlEncode(filetosend) + "&" +
                 "Vals=" + System.Web.HttpUtility.UrlEncode(mystr) + "&" +
                 "Dims=" + System.Web.HttpUtility.UrlEncode(mystr2) + "&" +
                 "name=" + System.Web.HttpUtility.UrlEncode(thetitle) + "&" +
@@ -1159,7 +1140,7 @@ namespace NorviNo
                 byte[] responseAr = null;
                 try
                 {
-                    responseAr = wb.UploadFile(URI + queryParams, "POST", mystrtest);
+                    responseAr = wb.UploadFile(URI + queryParams, "POST", filetosend);
                 }
                 catch (Exception ex)
                 {
@@ -1296,16 +1277,12 @@ namespace NorviNo
             try
             {
 
-                picImg = new Bitmap((int)(TotalSquareforRow) * DimSquare, (int)(TotalSquareforCol) * DimSquare);
+                picImg = new Bitmap(TotalSquareforRow * DimSquare, TotalSquareforCol * DimSquare);
 
-                int iMax = ((int)(TotalSquareforRow) * (int)(TotalSquareforCol));
-                StringBuilder Sb = new StringBuilder();
-
-
+                int iMax = TotalSquareforRow * TotalSquareforCol;
                 System.Drawing.Graphics CanvasPAINT;
-                System.Drawing.Pen drawingPen = new System.Drawing.Pen(DefBackColor, 10);
 
-                CanvasPAINT = System.Drawing.Graphics.FromImage((System.Drawing.Image)picImg);
+                CanvasPAINT = System.Drawing.Graphics.FromImage(picImg);
                 CanvasPAINT.Clear(DefBackColor);
 
                 System.Drawing.Bitmap CellImage = null;
@@ -1316,8 +1293,7 @@ namespace NorviNo
                 int counter = 0;
                 do
                 {
-                    CellPos = new System.Drawing.Point(0, 0);
-                    CellPos = (System.Drawing.Point)GetPointFromSquare(counter);
+                    CellPos = GetPointFromSquare(counter);
 
 
                     CellImage = (System.Drawing.Bitmap)PBCurEmo.Image;
